@@ -51,8 +51,7 @@ namespace PRIRETIA.ACE.ResourceManagement.Foundation.Private
         {
             // Even the WPF facade can hand out a System.Drawing image, because the shared
             // interface requires it.
-            return (ResourceManagerImpl_.GetImage(name));
-
+            return ResourceManagerImpl_.GetImage(name);
         }
 
         // ----------------------------------------------
